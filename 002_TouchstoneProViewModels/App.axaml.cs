@@ -1,0 +1,50 @@
+using Avalonia;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml;
+using TouchstonePro.Models;
+using TouchstonePro.ViewModels;
+using TouchstonePro.Views;
+
+namespace TouchstonePro;
+
+public partial class App : Application
+{
+    public override void Initialize()
+    {
+        AvaloniaXamlLoader.Load(this);
+    }
+
+    public override void OnFrameworkInitializationCompleted()
+    {
+        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
+        {
+            desktop.MainWindow = StartMainWindow();
+        }
+
+        base.OnFrameworkInitializationCompleted();
+    }
+
+    /// <summary>
+    /// Creates and shows the main window with its MainViewModel, then the licence dialog modal over
+    /// it. The views are created first, so that the view model finds them.
+    /// </summary>
+    public static MainWindow StartMainWindow()
+    {
+        var mainWindow = new MainWindow();
+        var mainViewModel = new MainViewModel();
+        mainWindow.DataContext = mainViewModel;
+
+        AppData.m_MainWindow = mainWindow;
+        MainViewModel._ourMainWindow = mainWindow;
+
+        mainWindow.Opened += (_, _) =>
+        {
+            AppData.m_LicenseWindow = new LicenseWindow { DataContext = new LicenseViewModel() };
+            AppData.m_LicenseWindow.ShowDialog(mainWindow);
+        };
+        mainWindow.Closed += (_, _) => mainViewModel.OurControlPanelViewModel.StopAcquisition();
+
+        mainWindow.Show();
+        return mainWindow;
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Avalonia.Controls;
+using TouchstonePro.Models;
+
+namespace TouchstonePro.Utilities;
+
+public static class Imports
+{
+    /// <summary>
+    /// Asks for a file and writes the last trace, or the max-hold trace, into it as the CSV that a
+    /// reference trace is read from. Cancel writes nothing.
+    /// </summary>
+    public static async Task ExportSpectrumTrace(bool isMaxhold)
+    {
+        FileDialogFilter filter = new FileDialogFilter { Name = "Spectrum Trace file" };
+        filter.Extensions = new List<string>() { "csv" };
+
+        var dialog = new SaveFileDialog
+        {
+            Title = isMaxhold ? "Export MaxHold Trace (*.csv)" : "Export Last Trace (*.csv)",
+            Directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
+            DefaultExtension = "csv",
+            Filters = new List<FileDialogFilter>() { filter }
+        };
+
+        var strFilePathname = await dialog.ShowAsync(AppData.m_MainWindow!);
+
+        if (!string.IsNullOrEmpty(strFilePathname))
+        {
+            WriteSpectrumTrace(strFilePathname, isMaxhold);
+        }
+    }
+
+    /// <summary>
+    /// Writes a trace as frequencyMHz,amplitudeDbm lines in the invariant culture, a point a line.
+    /// </summary>
+    public static void WriteSpectrumTrace(string strFilePathname, bool isMaxhold)
+    {
+        var frequencies = isMaxhold ? Chart.MaxholdFrequenciesMHz : Chart.TraceFrequenciesMHz;
+        var amplitudes = isMaxhold ? Chart.MaxholdTraceAmplitudesDBM : Chart.TraceAmplitudesDBM;
+
+        File.WriteAllLines(strFilePathname, frequencies.Select((f, i) =>
+            f.ToString(CultureInfo.InvariantCulture) + "," + amplitudes[i].ToString(CultureInfo.InvariantCulture)));
+    }
+}

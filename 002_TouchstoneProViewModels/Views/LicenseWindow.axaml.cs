@@ -1,0 +1,32 @@
+using System;
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using TouchstonePro.ViewModels;
+
+namespace TouchstonePro.Views;
+
+/// <summary>
+/// The licence dialog: Accept closes it; Cancel, or closing it any other way, ends the app.
+/// </summary>
+public partial class LicenseWindow : Window
+{
+    private bool _isAccepted;
+
+    public LicenseWindow()
+    {
+        InitializeComponent();
+    }
+
+    private void OnAccept(object? sender, RoutedEventArgs e)
+    {
+        _isAccepted = true;
+        Close();
+    }
+
+    protected override void OnClosed(EventArgs e)
+    {
+        base.OnClosed(e);
+        if (!_isAccepted)
+            ((LicenseViewModel)DataContext!).OnCancel();
+    }
+}
