@@ -23,7 +23,7 @@ public static class Imports
         var dialog = new SaveFileDialog
         {
             Title = isMaxhold ? "Export MaxHold Trace (*.csv)" : "Export Last Trace (*.csv)",
-            Directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
+            Directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create),
             DefaultExtension = "csv",
             Filters = new List<FileDialogFilter>() { filter }
         };

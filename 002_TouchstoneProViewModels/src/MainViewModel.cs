@@ -475,7 +475,7 @@ public class MainViewModel : INotifyPropertyChanged
             var dialog = new OpenFileDialog
             {
                 Title = "Reference Trace File (*.csv)",
-                Directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
+                Directory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create),
                 AllowMultiple = false,
                 Filters = new List<FileDialogFilter>() { filter }
 
