@@ -35,8 +35,8 @@ public class ExportTests
         Assert.True(TestApp.Until(() => TestApp.Windows.Count(window => window.Title == "INVALID CSV FILE") == 2));
 
         mainViewModel.RemoveReferenceTrace();
-        Assert.Equal("Delta", SpectrumAnalysisView._ourSpectrumAnalysisView.Find<TabItem>("DeltaOrRefernce")!.Header);
-        Assert.True(MainViewModel._ourControlPanel.FindControl<NumericUpDown>("NumStartFreq")!.IsEnabled);
+        Assert.Equal("Delta", SpectrumAnalysisView._ourSpectrumAnalysisView!.Find<TabItem>("DeltaOrRefernce")!.Header);
+        Assert.True(MainViewModel._ourControlPanel!.FindControl<NumericUpDown>("NumStartFreq")!.IsEnabled);
     }
 
     [AvaloniaFact]

@@ -85,7 +85,7 @@ public class RfeTests
     [InlineData(RfeRust.Result.RESULT_NULL_PTR_ERROR, typeof(NullReferenceException))]
     [InlineData(RfeRust.Result.RESULT_TIMEOUT_ERROR, typeof(TimeoutException))]
     [InlineData(RfeRust.Result.RESULT_SUCCESS, null)]
-    internal void ResultExtMapsEachErrorToItsException(RfeRust.Result result, Type expected)
+    internal void ResultExtMapsEachErrorToItsException(RfeRust.Result result, Type? expected)
     {
         var thrown = Record.Exception(() => result.ThrowIfError());
         Assert.Equal(expected, thrown?.GetType());

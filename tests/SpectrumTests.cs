@@ -45,7 +45,7 @@ public class SpectrumTests
         MainViewModel._ourControlPanel!.FindControl<NumericUpDown>("NumStopFreq")!.Value = 2000;
         controlPanel.StopFreqMHz = 2000;
         Assert.True(TestApp.IsShown("INVALID FREQUENCY RANGE"));
-        Assert.True(TestApp.Until(() => MainViewModel._ourControlPanel.FindControl<NumericUpDown>("NumStopFreq")!.Value == 608));
+        Assert.True(TestApp.Until(() => MainViewModel._ourControlPanel!.FindControl<NumericUpDown>("NumStopFreq")!.Value == 608));
         Assert.Equal((490d, 608d), (Settings.CurrentStartFreqMHz, Settings.CurrentStopFreqMHz));
         TestApp.Sweeps(1);
         Assert.Equal(608, Chart.TraceFrequenciesMHz[^1], 0.001);

@@ -104,21 +104,3 @@ public class MonitoredViewModel<T> : ViewModelBase where T : Monitored, new()
         }
     }
 }
-
-public class MonitoredFrequenciesViewModel : MonitoredViewModel<MonitoredFrequency>
-{
-    public static ObservableCollection<MonitoredFrequency> MonitoredFrequencies => Rows;
-
-    public static void SaveMonitoredFrequencies() => Save("MonitoredFrequencies.csv");
-
-    public static void LoadMonitoredFrequencies() => Load("MonitoredFrequencies.csv");
-}
-
-public class MonitoredBandsViewModel : MonitoredViewModel<MonitoredBand>
-{
-    public static ObservableCollection<MonitoredBand> MonitoredBands => Rows;
-
-    public static void SaveMonitoredBands() => Save("MonitoredBands.csv");
-
-    public static void LoadMonitoredBands() => Load("MonitoredBands.csv");
-}
