@@ -13,7 +13,8 @@ public static class Imports
 {
     /// <summary>
     /// Asks for a file and writes the last trace, or the max-hold trace, into it as the CSV that a
-    /// reference trace is read from. Cancel writes nothing.
+    /// reference trace is read from: frequencyMHz,amplitudeDbm lines in the invariant culture, a
+    /// point a line. Cancel writes nothing.
     /// </summary>
     public static async Task ExportSpectrumTrace(bool isMaxhold)
     {
@@ -32,19 +33,11 @@ public static class Imports
 
         if (!string.IsNullOrEmpty(strFilePathname))
         {
-            WriteSpectrumTrace(strFilePathname, isMaxhold);
+            var frequencies = isMaxhold ? Chart.MaxholdFrequenciesMHz : Chart.TraceFrequenciesMHz;
+            var amplitudes = isMaxhold ? Chart.MaxholdTraceAmplitudesDBM : Chart.TraceAmplitudesDBM;
+
+            File.WriteAllLines(strFilePathname, frequencies.Select((f, i) =>
+                f.ToString(CultureInfo.InvariantCulture) + "," + amplitudes[i].ToString(CultureInfo.InvariantCulture)));
         }
-    }
-
-    /// <summary>
-    /// Writes a trace as frequencyMHz,amplitudeDbm lines in the invariant culture, a point a line.
-    /// </summary>
-    public static void WriteSpectrumTrace(string strFilePathname, bool isMaxhold)
-    {
-        var frequencies = isMaxhold ? Chart.MaxholdFrequenciesMHz : Chart.TraceFrequenciesMHz;
-        var amplitudes = isMaxhold ? Chart.MaxholdTraceAmplitudesDBM : Chart.TraceAmplitudesDBM;
-
-        File.WriteAllLines(strFilePathname, frequencies.Select((f, i) =>
-            f.ToString(CultureInfo.InvariantCulture) + "," + amplitudes[i].ToString(CultureInfo.InvariantCulture)));
     }
 }

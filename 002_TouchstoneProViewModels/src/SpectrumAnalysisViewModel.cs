@@ -57,9 +57,8 @@ public class SpectrumAnalysisViewModel : ViewModelBase
             Chart.TraceAmplitudesDBM.Add(amplitudes[i]);
         }
 
-        if (Subscan.Count_Accumulator == 0 || Chart.PrevTraces_AmplitudesDBM.Count != amplitudes.Length)
+        if (Subscan.Count_Accumulator == 0)
         {
-            Subscan.Count_Accumulator = 0;
             Scan.Subscans.Clear();
             Scan.Subscans.Add(new Subscan { AmplitudesDBM = Chart.TraceAmplitudesDBM.ToList() });
             Chart.PrevTraces_AmplitudesDBM.Clear();
