@@ -29,10 +29,13 @@ public class TestApp
     /// </summary>
     public static MainViewModel Start(bool acceptLicense = true, string devices = "1")
     {
-        // The headless session sets up no lifetime; the app runs under the desktop one.
+        // The headless session sets up no lifetime; the app runs under the desktop one. The session
+        // outlives the app: a shutdown that the app asks for is refused, and the windows that it
+        // would have to close are kept.
         if (Application.Current!.ApplicationLifetime == null)
         {
-            var lifetime = new ClassicDesktopStyleApplicationLifetime { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+            var lifetime = new ClassicDesktopStyleApplicationLifetime();
+            lifetime.ShutdownRequested += (_, e) => (WindowsAtShutdownRequest, e.Cancel) = (Windows.ToList(), true);
             typeof(Application).GetField("_applicationLifetime", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(Application.Current, lifetime);
             typeof(ClassicDesktopStyleApplicationLifetime).GetMethod("SubscribeGlobalEvents", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(lifetime, null);
         }
@@ -46,13 +49,16 @@ public class TestApp
         MonitoredFrequenciesViewModel.MonitoredFrequencies.Clear();
         MonitoredBandsViewModel.MonitoredBands.Clear();
 
-        var mainWindow = App.StartMainWindow();
+        Application.Current.OnFrameworkInitializationCompleted();
+        var mainWindow = AppData.m_MainWindow!;
         typeof(TopLevel).GetField("_storageProvider", BindingFlags.NonPublic | BindingFlags.Instance)!
             .SetValue(mainWindow, DispatchProxy.Create<IStorageProvider, FileDialogs>());
         if (acceptLicense)
             Click(AppData.m_LicenseWindow!.FindControl<Button>("AcceptButton")!);
         return (MainViewModel)mainWindow.DataContext!;
     }
+
+    public static List<Window>? WindowsAtShutdownRequest;
 
     public static IReadOnlyList<Window> Windows => ((IClassicDesktopStyleApplicationLifetime)Application.Current!.ApplicationLifetime!).Windows;
 
@@ -128,11 +134,19 @@ public class AppTests
         TestApp.Start(acceptLicense: false);
         Assert.True(AppData.m_LicenseWindow!.IsVisible);
         TestApp.Click(AppData.m_LicenseWindow.FindControl<Button>("CancelButton")!);
-        Assert.Empty(TestApp.Windows);
+        Assert.True(TestApp.Until(() => TestApp.Windows.Count == 0));
+
+        // Cancel ends the program even while another window, here the "NO RF EXPLORER" message, is
+        // open: the shutdown closes it, as it is no dialog.
+        TestApp.Start(acceptLicense: false, devices: "0");
+        TestApp.WindowsAtShutdownRequest = null;
+        TestApp.Click(AppData.m_LicenseWindow!.FindControl<Button>("CancelButton")!);
+        Assert.True(TestApp.Until(() => TestApp.WindowsAtShutdownRequest != null));
+        Assert.Equal([TestApp.Windows.Single(window => window.Title == "NO RF EXPLORER")], TestApp.WindowsAtShutdownRequest);
 
         TestApp.Start(acceptLicense: false);
         AppData.m_LicenseWindow!.Close();
-        Assert.Empty(TestApp.Windows);
+        Assert.True(TestApp.Until(() => TestApp.Windows.Count == 0));
 
         TestApp.Start();
         Assert.Equal(new Window[] { AppData.m_MainWindow! }, TestApp.Windows);

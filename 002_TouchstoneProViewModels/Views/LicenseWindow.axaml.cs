@@ -1,6 +1,7 @@
 using System;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
+using Avalonia.Threading;
 using TouchstonePro.ViewModels;
 
 namespace TouchstonePro.Views;
@@ -26,7 +27,8 @@ public partial class LicenseWindow : Window
     protected override void OnClosed(EventArgs e)
     {
         base.OnClosed(e);
+        // Once the dialog is gone, so that closing the main window ends the app.
         if (!_isAccepted)
-            ((LicenseViewModel)DataContext!).OnCancel();
+            Dispatcher.UIThread.Post(((LicenseViewModel)DataContext!).OnCancel);
     }
 }
