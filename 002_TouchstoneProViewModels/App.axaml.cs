@@ -15,38 +15,33 @@ public partial class App : Application
         AvaloniaXamlLoader.Load(this);
     }
 
-    public override void OnFrameworkInitializationCompleted()
-    {
-        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
-        {
-            desktop.ShutdownMode = ShutdownMode.OnMainWindowClose;
-            desktop.MainWindow = StartMainWindow();
-        }
-
-        base.OnFrameworkInitializationCompleted();
-    }
-
     /// <summary>
     /// Creates and shows the main window with its MainViewModel, then the licence dialog modal over
     /// it. The views are created first, so that the view model finds them.
     /// </summary>
-    public static MainWindow StartMainWindow()
+    public override void OnFrameworkInitializationCompleted()
     {
-        var mainWindow = new MainWindow();
-        var mainViewModel = new MainViewModel();
-        mainWindow.DataContext = mainViewModel;
-
-        AppData.m_MainWindow = mainWindow;
-        MainViewModel._ourMainWindow = mainWindow;
-
-        mainWindow.Opened += (_, _) =>
+        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
         {
-            AppData.m_LicenseWindow = new LicenseWindow { DataContext = new LicenseViewModel() };
-            AppData.m_LicenseWindow.ShowDialog(mainWindow);
-        };
-        mainWindow.Closed += (_, _) => mainViewModel.OurControlPanelViewModel.StopAcquisition();
+            var mainWindow = new MainWindow();
+            var mainViewModel = new MainViewModel();
+            mainWindow.DataContext = mainViewModel;
 
-        mainWindow.Show();
-        return mainWindow;
+            AppData.m_MainWindow = mainWindow;
+            MainViewModel._ourMainWindow = mainWindow;
+
+            mainWindow.Opened += (_, _) =>
+            {
+                AppData.m_LicenseWindow = new LicenseWindow { DataContext = new LicenseViewModel() };
+                AppData.m_LicenseWindow.ShowDialog(mainWindow);
+            };
+            mainWindow.Closed += (_, _) => mainViewModel.OurControlPanelViewModel.StopAcquisition();
+
+            mainWindow.Show();
+            desktop.ShutdownMode = ShutdownMode.OnMainWindowClose;
+            desktop.MainWindow = mainWindow;
+        }
+
+        base.OnFrameworkInitializationCompleted();
     }
 }

@@ -59,11 +59,9 @@ public class SpectrumAnalysisViewModel : ViewModelBase
 
         if (Subscan.Count_Accumulator == 0)
         {
-            Scan.Subscans.Clear();
+            // Every reset that zeroes the count also empties these.
             Scan.Subscans.Add(new Subscan { AmplitudesDBM = Chart.TraceAmplitudesDBM.ToList() });
-            Chart.PrevTraces_AmplitudesDBM.Clear();
             Chart.PrevTraces_AmplitudesDBM.AddRange(new double[amplitudes.Length]);
-            Chart.MaxholdTraceAmplitudesDBM.Clear();
             Chart.MaxholdTraceAmplitudesDBM.AddRange(Chart.TraceAmplitudesDBM);
         }
         Subscan.Count_Accumulator++;
