@@ -62,13 +62,13 @@ public class MonitoredTests
         {
             new MonitoredFrequency { FrequencyMhz = 500.25, AmplitudeDbm = -60 },
             new MonitoredFrequency { FrequencyMhz = 500.25, AmplitudeDbm = -30 },
-            new MonitoredFrequency { FrequencyMhz = 700, AmplitudeDbm = -130 },
+            new MonitoredFrequency { FrequencyMhz = 1000, AmplitudeDbm = -130 },
         };
         var bands = new[]
         {
             new MonitoredBand { StartFrequencyMhz = 495, StopFrequencyMhz = 505, AmplitudeDbm = -60 },
             new MonitoredBand { StartFrequencyMhz = 540, StopFrequencyMhz = 560, AmplitudeDbm = -90 },
-            new MonitoredBand { StartFrequencyMhz = 800, StopFrequencyMhz = 810, AmplitudeDbm = -130 },
+            new MonitoredBand { StartFrequencyMhz = 1000, StopFrequencyMhz = 1010, AmplitudeDbm = -130 },
         };
         foreach (var row in frequencies)
             MonitoredFrequenciesViewModel.MonitoredFrequencies.Add(row);
@@ -77,7 +77,9 @@ public class MonitoredTests
 
         foreach (var (mode, rows) in new[] { (ScanMode.MonitoredFreqs, frequencies.Cast<Monitored>()), (ScanMode.MonitoredBands, bands) })
         {
+            // A row beyond the model's limits: the RF Explorer refuses the range and keeps sweeping its own.
             mainViewModel.SelectedModeIndex = (int)mode;
+            Assert.True(TestApp.IsShown("INVALID FREQUENCY RANGE"));
             TestApp.Sweeps(1);
             var (above, below, outside) = (rows.ElementAt(0), rows.ElementAt(1), rows.ElementAt(2));
             Assert.Equal(-40, above.PowerDbm);

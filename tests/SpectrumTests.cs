@@ -66,7 +66,7 @@ public class SpectrumTests
         Assert.False(mainViewModel.OurControlPanelViewModel.IsSpectrumAnalysisMode);
         Assert.Equal((500d, 530d), (mainViewModel.OurControlPanelViewModel.StartFreqMHz, mainViewModel.OurControlPanelViewModel.StopFreqMHz));
         TestApp.Sweeps(1);
-        Assert.Equal((470d, 608d), (Chart.TraceFrequenciesMHz[0], Chart.TraceFrequenciesMHz[^1]));
+        Assert.Equal((500d, 530d), (Chart.TraceFrequenciesMHz[0], Chart.TraceFrequenciesMHz[^1]));
 
         mainViewModel.SelectedModeIndex = (int)ScanMode.SpectrumAnalysis;
         TestApp.Sweeps(1);

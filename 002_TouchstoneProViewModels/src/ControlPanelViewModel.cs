@@ -85,8 +85,8 @@ public class ControlPanelViewModel : ViewModelBase
     /// Makes start–stop the range shown and the current range, and retunes the RF Explorer to the
     /// range that the sweeps are charted against: this one in spectrum analysis, the monitored
     /// range in the monitored modes. A range the RF Explorer refuses is told to the user and the
-    /// range it sweeps stays; the view is put back after the binding's own update, which has to see
-    /// the refused value first.
+    /// range it sweeps stays, also as the monitored range; the view is put back after the binding's
+    /// own update, which has to see the refused value first.
     /// </summary>
     private void SetRange(double startMHz, double stopMHz)
     {
@@ -108,6 +108,7 @@ public class ControlPanelViewModel : ViewModelBase
             Support.MyMessageBox("INVALID FREQUENCY RANGE",
                 $"The RF Explorer cannot sweep from {startMHz} MHz to {stopMHz} MHz. The start must lie below the stop, within the limits of its model.", 200, 600);
             (_startFreqMHz, _stopFreqMHz) = _sweptMHz;
+            (Settings.MonitoredStartFreqMHz, Settings.MonitoredStopFreqMHz) = _sweptMHz;
             Dispatcher.UIThread.Post(() =>
             {
                 OnPropertyChanged(nameof(StartFreqMHz));

@@ -182,6 +182,9 @@ public class MainViewModel : INotifyPropertyChanged
             Scan.Subscans.Clear();
             Subscan.Count_Accumulator = 0;
 
+            // StartStopFromMode overwrites Settings.Current*FreqMhz.Value which can result in loss of the center frequency
+            StartStopFromMode(_selectedModeIndex);
+            
             // The monitored modes chart sweeps against this copy of the range, which is fixed at
             // the moment the mode is switched.
             Settings.MonitoredStartFreqMHz = Settings.CurrentStartFreqMHz;
@@ -221,12 +224,9 @@ public class MainViewModel : INotifyPropertyChanged
                 MonitoredTrace.UpdateSpectrumTrace(MonitoredBandsView.OurLvcSpectrumChart, false);
             }
             
-            // This reset uses the range in force before StartStopFromMode changes it.
+            // This reset uses the mode's range, which StartStopFromMode put in force.
             PrepCharts.ResetAll((double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
 
-            // StartStopFromMode overwrites Settings.Current*FreqMhz.Value which can result in loss of the center frequency
-            StartStopFromMode(_selectedModeIndex);
-            
             UpdateCharts.ControlPanelForceRepaint();
         }
     }
