@@ -24,7 +24,7 @@ static unsafe class NativeMethods
     /// cannot be passed where a raw function pointer is expected.
     /// </summary>
     [DllImport("rfe", EntryPoint = "signal", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
-    public static extern delegate* unmanaged[Cdecl]<int, delegate* unmanaged[Cdecl]<int, void>, void> signal([NativeTypeName("int")] int arg1, [NativeTypeName("_sig_t")] delegate* unmanaged[Cdecl]<int, void> arg2);
+    public static extern delegate* unmanaged[Cdecl]<int, void> signal([NativeTypeName("int")] int arg1, [NativeTypeName("_sig_t")] delegate* unmanaged[Cdecl]<int, void> arg2);
 
     [DllImport("rfe", EntryPoint = "getpriority", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true)]
     [return: NativeTypeName("int")]
