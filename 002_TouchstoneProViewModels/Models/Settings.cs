@@ -19,7 +19,8 @@ public static class Settings
     public static double? CurrentStopFreqMHz = 608;
 
     /// <summary>
-    /// The range that the monitored modes sweep, copied from the current range at the mode switch.
+    /// The range that the monitored modes sweep, copied from the current range at the mode switch;
+    /// the range the RF Explorer sweeps where it refuses that one.
     /// </summary>
     public static double? MonitoredStartFreqMHz = CurrentStartFreqMHz;
     public static double? MonitoredStopFreqMHz = CurrentStopFreqMHz;
