@@ -1,7 +1,7 @@
 // Example of the Rfe library: lists the serial ports, connects to every RF Explorer, prints each
 // one's model and config, retunes it to the start/stop in MHz given on the command line and
 // prints the strongest point of its next sweep.
-// Usage: dotnet run --project 001_Rfe/example -- <startMHz> <stopMHz>
+// Usage: dotnet run --project Rfe/example -- <startMHz> <stopMHz>
 using System.Globalization;
 using Rfe;
 using Rfe.SpectrumAnalyzer;
