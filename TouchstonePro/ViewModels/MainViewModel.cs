@@ -61,7 +61,7 @@ public class MainViewModel : INotifyPropertyChanged
         
         #region Prep SPECTRUM charts
 
-        PrepCharts.ResetAll((double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+        PrepCharts.ResetAll(Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
         
         #endregion
     }
@@ -209,7 +209,7 @@ public class MainViewModel : INotifyPropertyChanged
                 //  ResetHistory is being used to clear ProgressColor and PowerDbm, which doesn't otherwise get reset at this time
                 MonitoredFrequenciesViewModel.ResetHistory();
                 
-                MonitoredTrace.PrepSpectrumTrace(MonitoredFrequenciesView.OurLvcSpectrumChart, (double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+                MonitoredTrace.PrepSpectrumTrace(MonitoredFrequenciesView.OurLvcSpectrumChart, Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
                 MonitoredTrace.UpdateSpectrumTrace(MonitoredFrequenciesView.OurLvcSpectrumChart, false);
             }
             else if (ScanMode.MonitoredBands == Settings.CurrentScanMode)
@@ -220,12 +220,12 @@ public class MainViewModel : INotifyPropertyChanged
                 //  ResetHistory is being used to clear ProgressColor and PowerDbm, which doesn't otherwise get reset at this time
                 MonitoredBandsViewModel.ResetHistory();
                 
-                MonitoredTrace.PrepSpectrumTrace(MonitoredBandsView.OurLvcSpectrumChart, (double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+                MonitoredTrace.PrepSpectrumTrace(MonitoredBandsView.OurLvcSpectrumChart, Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
                 MonitoredTrace.UpdateSpectrumTrace(MonitoredBandsView.OurLvcSpectrumChart, false);
             }
             
             // This reset uses the mode's range, which StartStopFromMode put in force.
-            PrepCharts.ResetAll((double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+            PrepCharts.ResetAll(Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
 
             UpdateCharts.ControlPanelForceRepaint();
         }
@@ -248,7 +248,7 @@ public class MainViewModel : INotifyPropertyChanged
                 return OurMonitoredBandsViewModel.ModeStartStopMhz();
 
             default:
-                return new Tuple<double, double>(0d, 0d);;
+                return new Tuple<double, double>(0d, 0d);
         }
     }
     
@@ -260,14 +260,14 @@ public class MainViewModel : INotifyPropertyChanged
         switch (Settings.CurrentScanMode)
         {
             case ScanMode.SpectrumAnalysis:
-                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, (double) Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
 
                 break;
             case ScanMode.MonitoredFreqs:
-                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, (double) Settings.MonitoredStartFreqMHz.Value, (double)Settings.MonitoredStopFreqMHz.Value);
+                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, Settings.MonitoredStartFreqMHz.Value, Settings.MonitoredStopFreqMHz.Value);
                 break;
             case ScanMode.MonitoredBands:
-                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, (double) Settings.MonitoredStartFreqMHz.Value, (double)Settings.MonitoredStopFreqMHz.Value);
+                OurSpectrumAnalysisViewModel.OnSweepReceived(ref sweep, Settings.MonitoredStartFreqMHz.Value, Settings.MonitoredStopFreqMHz.Value);
                 break;
         }
     }
@@ -491,8 +491,6 @@ public class MainViewModel : INotifyPropertyChanged
                 // an invalid trace.
                 if (File.Exists(strFilePathname))
                 {
-                    FileInfo info = new FileInfo(strFilePathname);
-                    
                     using (StreamReader reader = new StreamReader(strFilePathname))
                     {
                         var iCounter_LineId = 0;
@@ -549,11 +547,11 @@ public class MainViewModel : INotifyPropertyChanged
                 Settings.CurrentStartFreqMHz = Chart.ReferenceFrequenciesMHz[0];
                 // The stop frequency is set one MHz above the last reference bin. For example, a
                 // last bin at 599.5 gives 600.5.
-                Settings.CurrentStopFreqMHz = Chart.ReferenceFrequenciesMHz[(int)(QtyFreqBins - 1)]  + 1.0;
+                Settings.CurrentStopFreqMHz = Chart.ReferenceFrequenciesMHz[QtyFreqBins - 1]  + 1.0;
                 
                 // The cast to int drops the fraction, so 433.92 shows as 433 in the control panel.
-                ControlPanelViewModel._viewModel.StartFreqMHz = (double)((int)Settings.CurrentStartFreqMHz.Value);
-                ControlPanelViewModel._viewModel.StopFreqMHz = (double)((int)Settings.CurrentStopFreqMHz.Value);
+                ControlPanelViewModel._viewModel.StartFreqMHz = (int)Settings.CurrentStartFreqMHz.Value;
+                ControlPanelViewModel._viewModel.StopFreqMHz = (int)Settings.CurrentStopFreqMHz.Value;
                 
                 var numStart = _ourControlPanel.FindControl<NumericUpDown>("NumStartFreq");
                 var numStop = _ourControlPanel.FindControl<NumericUpDown>("NumStopFreq");
@@ -570,9 +568,9 @@ public class MainViewModel : INotifyPropertyChanged
                 // the charts are reset to the new range.
                 IsValidReferenceTrace = true;
                 
-                PrepCharts.ResetAll((double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+                PrepCharts.ResetAll(Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
                 
-                DeltaTrace.ShowReference(TouchstonePro.Views.SpectrumAnalysisView.OurDeltaChart);
+                DeltaTrace.ShowReference(SpectrumAnalysisView.OurDeltaChart);
             }
         }
         catch (Exception ex)
@@ -606,7 +604,7 @@ public class MainViewModel : INotifyPropertyChanged
 
         // The charts are rebuilt with the current range and then shown empty, dropping the drawn
         // reference.
-        PrepCharts.ResetAll((double)Settings.CurrentStartFreqMHz.Value, (double)Settings.CurrentStopFreqMHz.Value);
+        PrepCharts.ResetAll(Settings.CurrentStartFreqMHz.Value, Settings.CurrentStopFreqMHz.Value);
         
         SpectrumChart.ShowEmptyCharts(); 
     }
